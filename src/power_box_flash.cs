@@ -1,0 +1,42 @@
+using System;
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class power_box_flash : MonoBehaviour
+{
+	public bool pause = false;
+
+	public virtual void Start ()
+	{
+    }
+
+	public virtual void Update ()
+	{
+	// A new flash coroutine starts on every frame light_full is true, so sequences can overlap.
+	if (power_machine_light.light_full)
+        {
+		StartCoroutine_Auto (this.flash ());
+        }
+    }
+
+	/// <summary>
+	/// Three blinks: on 0.2, off 0.2, on 0.1, off 0.1, on 0.1 seconds, then dark.
+	/// </summary>
+	public virtual IEnumerator flash ()
+    {
+        renderer.enabled = true;
+        yield return new WaitForSeconds (0.2f);
+        renderer.enabled = false;
+        yield return new WaitForSeconds (0.2f);
+        renderer.enabled = true;
+        yield return new WaitForSeconds (0.1f);
+        renderer.enabled = false;
+        yield return new WaitForSeconds (0.1f);
+        renderer.enabled = true;
+        yield return new WaitForSeconds (0.1f);
+        renderer.enabled = false;
+        yield return new WaitForSeconds (4);
+        pause = false;
+    }
+}
