@@ -70,7 +70,7 @@ public class anne_animation : MonoBehaviour {
 		pick2 = 91;
 		waving = 75;
 		hug = 132;
-		install = 91;
+		install = 56;
 		gojump = 40;
 		powerup = 57;
 		start = 75;

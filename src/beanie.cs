@@ -262,6 +262,11 @@ public class beanie : MonoBehaviour
 		}
 		if (stop_beanie.jv == true )
 			direction = gotopointC.position.x;
+
+		if (exiting == false && anne_script2.scene == 1 && nodded == true)
+		{
+			direction = exitpoint.position.x;
+		}
 		
 		
 		//if anne is not touched, walk b - - -
@@ -335,6 +340,7 @@ public class beanie : MonoBehaviour
 			
 			if (swapped3 == false)
 			{
+				StartCoroutine (playnod());
 				swapped3 = true;
 			}
 			
@@ -459,10 +465,6 @@ public class beanie : MonoBehaviour
 			cut_black.cut = true;
 		}
 		
-		if (exiting == false && anne_script2.scene == 1 && nodded == true)
-		{
-			direction = exitpoint.position.x;
-		}
 		
 		// Touching the heroine sends the companion to gotopointB, then sets climbme so she can
 		// climb.

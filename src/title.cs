@@ -50,6 +50,7 @@ public class title : MonoBehaviour {
 		yield return new WaitForSeconds(9);
 		titlein = false;
 		fade_title = true;
+		title_on = false;
 
 	}
 }

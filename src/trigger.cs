@@ -3,6 +3,7 @@ using System.Collections;
 [System.Serializable]
 public class trigger : MonoBehaviour {
 	public static bool pulled;
+	public static bool anne_switch;
 	public bool readyagain;
 	void Start () {
 	}
