@@ -130,6 +130,14 @@ static class Program
 		return textures;
 	}
 
+	// An object that a script shows later: one placeholder frame, hidden at the start.
+	static T Hidden<T>(string name, float x, float y, float z = 0) where T : MonoBehaviour, new()
+	{
+		var o = Put(name, x, y, z);
+		Look(o, 1, false);
+		return o.AddComponent<T>();
+	}
+
 	static AudioSource Sound(GameObject o, bool playing = false, float volume = 1)
 	{
 		var a = o.AddComponent<AudioSource>();
@@ -218,14 +226,10 @@ static class Program
 		var fob = Put("fade_out_black", 0, 0, -9);
 		Look(fob);
 		fob.AddComponent<fade_out_black>();
-		var fl = Put("fade_light", 0, 0, -9);
-		Look(fl, 1, false);
-		fl.AddComponent<fade_light>();
+		Hidden<fade_light>("fade_light", 0, 0, -9);
 		var hand = Put("hand", 0, 0, -8);
 		hand.AddComponent<hand>().movieFrame = Look(hand, 19, false);
-		var last = Put("last_shot", 0, 0, -8);
-		Look(last, 1, false);
-		last.AddComponent<last_shot>();
+		Hidden<last_shot>("last_shot", 0, 0, -8);
 		var title = Put("title", 0, 1, -8);
 		Look(title, 1, true, 0);
 		title.AddComponent<title>().kl = title.transform;
@@ -279,9 +283,7 @@ static class Program
 		battery.AddComponent<battery>().movieFrame = Look(battery, 11);
 		var ss = Put("scarecrow_spark", 13, -1);
 		ss.AddComponent<scarecrow_spark>().movieFrame = Look(ss, 8);
-		var thunder = Put("batter_thunder", 13, 0);
-		Look(thunder, 1, false);
-		thunder.AddComponent<batter_thunder>();
+		Hidden<batter_thunder>("batter_thunder", 13, 0);
 		Sounding<sound_firstbox>("sound_firstbox");
 
 		// The machine.
@@ -291,12 +293,8 @@ static class Program
 		Sound(machine);
 		machine.AddComponent<light_machine_1>().anne = anne.transform;
 		a.machine_1 = machine.transform;
-		var flash = Put("light1_flash", 18, 0);
-		Look(flash, 1, false);
-		flash.AddComponent<light1_flash>();
-		var flashy = Put("flashy_machine", 18, 1);
-		Look(flashy, 1, false);
-		flashy.AddComponent<flashy_machine>();
+		Hidden<light1_flash>("light1_flash", 18, 0);
+		Hidden<flashy_machine>("flashy_machine", 18, 1);
 		var light = Put("light_1", 18, 2);
 		light.AddComponent<Light>();
 		light.AddComponent<light_1>().the_circle = Prefab<circle_yellow>("circle_yellow");
@@ -317,9 +315,7 @@ static class Program
 		Zone("exit", 26).AddComponent<exit>();
 		Zone("offscreen_1", 28).AddComponent<offscreen_1>();
 
-		var tips = Put("tips", 0, 2, -8);
-		Look(tips, 1, false);
-		tips.AddComponent<tips>();
+		Hidden<tips>("tips", 0, 2, -8);
 	}
 
 	static void Scene2()
@@ -368,9 +364,7 @@ static class Program
 		Sound(machine);
 		machine.AddComponent<light_machine_2>().anne = anne.transform;
 		a.machine_2 = machine.transform;
-		var flash = Put("light2_flash2", 8, 0);
-		Look(flash, 1, false);
-		flash.AddComponent<light2_flash2>();
+		Hidden<light2_flash2>("light2_flash2", 8, 0);
 		var light = Put("light_2", 8, 2);
 		light.AddComponent<Light>();
 		light.AddComponent<light_2>().the_circle = Prefab<circle_yellow>("circle_yellow");
@@ -414,27 +408,19 @@ static class Program
 		a.main_machine = pm.transform;
 		var pml = Put("power_machine_light", 0, 1);
 		pml.AddComponent<power_machine_light>().movieFrame = Look(pml, 50, false);
-		var box = Put("power_box_flash", 1, 2);
-		Look(box, 1, false);
-		box.AddComponent<power_box_flash>();
-		var box1 = Put("power_box_flash1", 2, 2);
-		Look(box1, 1, false);
-		box1.AddComponent<power_box_flash1>();
+		Hidden<power_box_flash>("power_box_flash", 1, 2);
+		Hidden<power_box_flash1>("power_box_flash1", 2, 2);
 		Sounding<sound_jumping>("sound_jumping");
 		Sounding<sound_install>("sound_install");
 		Sounding<sound_power>("sound_power");
-		var cut = Put("cut_black", 0, 0, -9);
-		Look(cut, 1, false);
-		cut.AddComponent<cut_black>();
+		Hidden<cut_black>("cut_black", 0, 0, -9);
 
 		// The scenery.
 		var scroll = Put("scroll_offset", 0, 3);
 		Look(scroll);
 		scroll.AddComponent<scroll_offset>();
 		Put("rotate_light", 4, 3).AddComponent<rotate_light>();
-		var on = Put("power_machine_on", 0, 2);
-		Look(on, 1, false);
-		on.AddComponent<power_machine_on>();
+		Hidden<power_machine_on>("power_machine_on", 0, 2);
 	}
 
 	static void Ending()
@@ -450,9 +436,7 @@ static class Program
 		light.AddComponent<light_scene_2>().movieFrame = Look(light, 40, false);
 		var shine = Put("scarecorw_shine", 0, 0);
 		shine.AddComponent<scarecorw_shine>().movieFrame = Look(shine, 40, false);
-		var shot = Put("long_shot", 0, 0);
-		Look(shot, 1, false);
-		shot.AddComponent<long_shot>();
+		Hidden<long_shot>("long_shot", 0, 0);
 		var face = Put("anne_face", 0, 0);
 		face.AddComponent<anne_face>().movieFrame = Look(face, 48, false);
 		var black = Put("fade_black", 0, 0, -3);
@@ -460,14 +444,8 @@ static class Program
 		black.AddComponent<fade_black>();
 		Sound(Put("ambient_noise", 0, 5), true, 0).gameObject.AddComponent<ambient_noise>();
 		Sound(Put("clock_sound", 0, 5), true, 0).gameObject.AddComponent<clock_sound>();
-		var credit = Put("credit", 0, -1, -4);
-		Look(credit, 1, false);
-		credit.AddComponent<credit>();
-		var credit1 = Put("credit1", 0, -1, -4);
-		Look(credit1, 1, false);
-		credit1.AddComponent<credit1>();
-		var credit2 = Put("credit2", 0, -1, -4);
-		Look(credit2, 1, false);
-		credit2.AddComponent<credit2>();
+		Hidden<credit>("credit", 0, -1, -4);
+		Hidden<credit1>("credit1", 0, -1, -4);
+		Hidden<credit2>("credit2", 0, -1, -4);
 	}
 }

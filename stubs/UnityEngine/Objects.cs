@@ -9,7 +9,6 @@ namespace UnityEngine
 		public virtual string name { get; set; }
 
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) => Loop.Instantiate(original, position, rotation);
-		public static void Destroy(Object obj) => Destroy(obj, 0);
 		public static void Destroy(Object obj, float t) => Loop.Destroy(obj as GameObject ?? (obj as Component)?.gameObject, t);
 		public static void DontDestroyOnLoad(Object target) => ((target as GameObject) ?? ((Component)target).gameObject).kept = true;
 	}
