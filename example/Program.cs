@@ -31,7 +31,10 @@ static class Program
 			switch (words[0])
 			{
 				case "": break;
-				case "wait": Run((int)Math.Round(Number(rest) / Time.deltaTime)); break;
+				case "wait":
+					if (float.TryParse(rest, NumberStyles.Float, CultureInfo.InvariantCulture, out float seconds)) Run((int)Math.Round(seconds / Time.deltaTime));
+					else Console.WriteLine("wait needs a number of seconds, not " + (rest == "" ? "nothing" : rest));
+					break;
 				case "point": Point(rest); break;
 				case "click": if (Point(rest)) { Run(1); Input.Press(); Run(1); } break;
 				case "show": Show(rest); break;
@@ -41,8 +44,6 @@ static class Program
 	}
 
 	static void Register(string name, Action build) => Loop.Register(name, () => { Console.WriteLine("scene " + name); pointing = false; build(); });
-
-	static float Number(string s) => float.Parse(s, CultureInfo.InvariantCulture);
 
 	static void Run(int frames)
 	{
@@ -251,6 +252,7 @@ static class Program
 
 		// Beanie's way and the scarecrow.
 		Zone("stop_beanie1", -3).AddComponent<stop_beanie1>();
+		Zone("stairs_trigger_left", -13, 2).AddComponent<stairs_trigger_left>();
 		var scare = Clickable("scarecrow", "scarecrow", 1, 0);
 		var sc = scare.AddComponent<scarecrow>();
 		sc.movieFrame = Look(scare, 10);

@@ -45,6 +45,7 @@ public class JobTests
 			+ "click 16 -3\nshow camera\n" + Every(0.04, 100, "anne", "anne_sound", "camera", "foreground")
 			+ "click 25 -3\n" + Every(0.5, 12, "anne", "camera")
 			+ "click 22 -3\n" + Every(0.5, 4, "anne")
+			+ "click -9 -3\nwait 17\nshow anne\nclick -17 -3\nwait 5\nshow anne\nclick -9 -3\nwait 5\nshow anne\n"
 			+ "click beanie\nshow circle_interface(Clone)\nwait 2.1\nshow circle_interface(Clone)\n");
 		Assert.Equal("cursor#1", g.Shows("cursor")[0]["tex"]);
 		Assert.Equal("cursor#0", g.Shows("cursor")[1]["tex"]);
@@ -65,6 +66,8 @@ public class JobTests
 		Assert.True(Number(anne[115], "y") < Number(anne[111], "y"));
 		Assert.Single(g.Shows("circle_interface(Clone)"));
 		Assert.Contains("unknown object circle_interface(Clone)", g.Lines);
+		Assert.True(Number(anne[117], "y") > Number(anne[116], "y"));
+		Assert.Equal(Number(anne[116], "y"), Number(anne[118], "y"), 1);
 	}
 
 	[Fact]
