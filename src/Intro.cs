@@ -33,7 +33,8 @@ public class Intro : MonoBehaviour {
 	{
 	yield return new WaitForSeconds(duration);
 	y++;
-	// The index is read after the increment, so movieFrame needs at least 3 entries.
+	// The index is read after the increment, and the step after hiding takes y to 3 (which ends
+	// title's countdowns), so movieFrame needs at least 4 entries.
 	renderer.material.SetTexture ("_MainTex", movieFrame[y]);
 	swapped = false;
 	}

@@ -54,6 +54,7 @@ public class anne_animation : MonoBehaviour {
 	public bool swapped_gojump;
 	public bool swapped_thunder;
 	public bool swapped2_thunder;
+	public bool swapped_throw;
 	
 	// Use this for initialization
 	public anne_animation(){
@@ -63,8 +64,8 @@ public class anne_animation : MonoBehaviour {
 		eventanimate = 19;
 		pucking = 56;
 		throwing = 19;
-		climbing = 34;
-		climb_down = 39;
+		climbing = 165;
+		climb_down = 177;
 		summoning = 40;
 		pull_switch = 40;
 		pick2 = 91;
@@ -335,8 +336,9 @@ public class anne_animation : MonoBehaviour {
 				anne_script2.holdthunder = true;
 			}
 		}
-		if (!bulb && broken_light_bulb.fake == z) {
+		if (!bulb && broken_light_bulb.fake == z && !swapped_throw) {
 			print ("stopclimb");
+			swapped_throw = true;
 			StartCoroutine(Playbroken());
 		}
 
@@ -497,6 +499,7 @@ public class anne_animation : MonoBehaviour {
 		if (!bulb && throwing < 33) {
 			throwing++;
 			renderer.material.SetTexture ("_MainTex", movieFrame[throwing]);
+			swapped_throw = false;
 		}
 	}
 	public virtual IEnumerator climb_animation(){
@@ -579,7 +582,7 @@ public class anne_animation : MonoBehaviour {
 	}
 	public virtual IEnumerator countdown(){
 		yield return new WaitForSeconds(movieSpeed);
-		if (powerup < 90) {
+		if (start < 90) {
 			start++;
 			renderer.material.SetTexture ("_MainTex", movieFrame[start]);
 			swapped_start = false;

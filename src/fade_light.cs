@@ -19,7 +19,10 @@ public class fade_light : MonoBehaviour {
 			Color originalColor4 = renderer.material.color;
 			originalColor4.a = currAlpha4;
 			renderer.material.color = originalColor4;
-			StartCoroutine(flash());
+			if (!first_flash) {
+				first_flash = true;
+				StartCoroutine(flash());
+			}
 		}
 
 	}

@@ -30,8 +30,8 @@ public class fish_eye : MonoBehaviour {
 			frame = 0;}
 	}}
 	if (blink) {
-	// Replays the clip every frame during the first 6 frames.
-	if (frame < 6)
+	// Plays the clip during the first 6 frames, unless it is already playing.
+	if (frame < 6 && !audio.isPlaying)
 	{
 	audio.clip = up;
 	audio.Play();}

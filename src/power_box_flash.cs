@@ -13,9 +13,10 @@ public class power_box_flash : MonoBehaviour
 
 	public virtual void Update ()
 	{
-	// A new flash coroutine starts on every frame light_full is true, so sequences can overlap.
-	if (power_machine_light.light_full)
+	// pause keeps to one flash sequence at a time while light_full is true.
+	if (power_machine_light.light_full && !pause)
         {
+		pause = true;
 		StartCoroutine_Auto (this.flash ());
         }
     }

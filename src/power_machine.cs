@@ -107,7 +107,7 @@ public class power_machine : MonoBehaviour
 			StartCoroutine_Auto (this.idleing ());
 			swapped2 = true;
             }
-		if (frame > 4)
+		if (frame >= 4)
 			frame = 0;
         }
 	if (!light_1.light_off)

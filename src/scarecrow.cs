@@ -36,6 +36,7 @@ public class scarecrow : MonoBehaviour {
 			{
 			move = true;
 			audio.clip = right;
+			if (!audio.isPlaying)
 			audio.Play();
 			}
 			// Hovering anything else lifts the head back toward frame 0.
@@ -43,6 +44,7 @@ public class scarecrow : MonoBehaviour {
 			{
 			lift = true;
 			audio.clip = lefts;
+			if (!audio.isPlaying)
 			audio.Play();
 			}
 		}}
@@ -88,10 +90,11 @@ public class scarecrow : MonoBehaviour {
 	swapped2 = false;}
 	}
 	
-	// Plays the clip every frame while left is set, which restarts the sound each time.
+	// Plays the clip while left is set, unless a clip is already playing.
 	if (left)
 	{
 	audio.clip = lefts;
+	if (!audio.isPlaying)
 	audio.Play();
 	if (!swapped3)
 	{

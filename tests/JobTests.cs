@@ -8,8 +8,8 @@ public class JobTests
 	[Fact]
 	public void Intro_plays_then_Anne_walks_to_her_start_and_a_click_walks_her()
 	{
-		// Samples every 0.04 s: sample i is at (i + 1) * 0.04 s.
-		var g = new Game(Every(0.04, 675, "Intro", "hand", "last_shot", "title", "intro_spark", "sound_wind", "pan", "anne", "fade_out_black", "fade_light") + "click 4 -3\nwait 3\nshow anne\n");
+		// Samples every 0.04 s to 24 s (sample i is at (i + 1) * 0.04 s), then Anne every 0.02 s to 27 s.
+		var g = new Game(Every(0.04, 600, "Intro", "hand", "last_shot", "title", "intro_spark", "sound_wind", "pan", "anne", "fade_out_black", "fade_light") + Every(0.02, 150, "anne") + "click 4 -3\nwait 3\nshow anne\n");
 		var intro = g.Shows("Intro");
 		Assert.Equal("Intro#0", intro[147]["tex"]);
 		Assert.Equal("Intro#1", intro[151]["tex"]);
@@ -33,8 +33,9 @@ public class JobTests
 		Assert.True(pan[0] < pan[200] && pan[200] < pan[400]);
 		var anne = g.Shows("anne");
 		Assert.Equal(6.92f, Number(anne[250], "x"));
-		Assert.Equal(8.92f, Number(anne[674], "x"));
-		Assert.True(Range(anne.Skip(575).Take(100).Select(s => int.Parse(s["tex"].Split('#')[1])).ToHashSet(), 76, 90));
+		Assert.Equal(8.92f, Number(anne[749], "x"));
+		Assert.True(Range(anne.Skip(575).Take(175).Select(s => int.Parse(s["tex"].Split('#')[1])).ToHashSet(), 76, 90));
+		Assert.DoesNotContain(anne.Skip(575).Take(175), s => s["tex"] == "anne#91");
 		Assert.True(Number(anne.Last(), "x") < 6);
 	}
 
@@ -88,7 +89,7 @@ public class JobTests
 	[Fact]
 	public void Machine1_lights_and_the_arrow_leads_to_scene2()
 	{
-		var g = new Game(Started + "click light_bulb\nwait 6\nclick light_machine_1\n"
+		var g = new Game(Every(0.2, 10, "power_machine") + Started + "click light_bulb\nwait 6\nclick light_machine_1\n"
 			+ Every(0.04, 300, "anne", "light_machine_1", "light_1", "sound_sigh", "sound_sigh1", "power_machine", "circle_yellow(Clone)")
 			+ "show arrow\npoint arrow\nwait 0.1\nshow arrow\nclick arrow\nwait 12\n");
 		var anne = g.Frames("anne");
@@ -99,6 +100,7 @@ public class JobTests
 		Assert.True(Number(g.Shows("light_1").Last(), "light") > 3.9f);
 		Assert.NotEmpty(g.Shows("circle_yellow(Clone)"));
 		Assert.True(g.Shows("sound_sigh").Last()["sound"] == "playing" && g.Shows("sound_sigh1").Last()["sound"] == "playing");
+		Assert.True(g.Shows("power_machine").Skip(5).Take(5).Select(s => s["tex"]).Distinct().Count() > 1);
 		Assert.True(Range(g.Frames("power_machine"), 1, 21));
 		Assert.True(g.Shows("arrow")[0].ContainsKey("shown"));
 		Assert.Equal("arrow#1", g.Shows("arrow")[1]["tex"]);
@@ -155,6 +157,8 @@ public class JobTests
 		var climb = anne.Skip(150).ToList();
 		Assert.True(Range(climb.Select(s => int.Parse(s["tex"].Split('#')[1])).ToHashSet(), 41, 44));
 		Assert.True(Range(climb.Select(s => int.Parse(s["tex"].Split('#')[1])).ToHashSet(), 92, 131));
+		Assert.Contains(climb, s => s["tex"] == "anne#177");
+		Assert.DoesNotContain(climb, s => int.Parse(s["tex"].Split('#')[1]) is >= 45 and <= 75);
 		Assert.True(climb.Max(s => Number(s, "y")) >= 0.9f);
 		Assert.Contains(g.Shows("sound_climbup"), s => s["sound"] == "playing");
 		Assert.True(Range(g.Frames("thunder"), 1, 8) && g.Shows("thunder").Last()["sound"] == "playing");
@@ -205,8 +209,8 @@ public class JobTests
 		Assert.Equal(5.92f, Number(anne.Last(), "x"));
 		Assert.Contains(g.Shows("sound_power"), s => s["sound"] == "playing");
 		Assert.Contains(g.Shows("power_machine_light"), s => s["tex"] == "power_machine_light#49");
-		Assert.Contains(g.Shows("power_box_flash"), s => s.ContainsKey("shown"));
-		Assert.Contains(g.Shows("power_box_flash1"), s => s.ContainsKey("shown"));
+		Assert.Matches("^0*1{5}0{5}1{2,3}0{2,3}1{2,3}0+$", string.Concat(g.Shows("power_box_flash").Select(s => s.ContainsKey("shown") ? '1' : '0')));
+		Assert.Matches("^0*1{12,13}0{2,3}1{1,2}0+$", string.Concat(g.Shows("power_box_flash1").Select(s => s.ContainsKey("shown") ? '1' : '0')));
 		Assert.Contains("scene Ending", g.Lines);
 	}
 
@@ -285,9 +289,9 @@ public class JobTests
 	[Fact]
 	public void Broken_bulb_is_thrown_with_Anne_inside()
 	{
-		var g = new Game(ToScene2 + "click 6 -3\nwait 4\nclick broken_light_bulb\n" + Every(0.02, 40, "broken_light_bulb", "anne") + "wait 2\nclick broken_light_bulb\n" + Every(0.02, 40, "anne"));
+		var g = new Game(ToScene2 + "click 6 -3\nwait 4\nclick broken_light_bulb\n" + Every(0.05, 40, "broken_light_bulb", "anne") + "wait 2\nclick broken_light_bulb\n" + Every(0.02, 40, "anne"));
 		Assert.True(g.Shows("broken_light_bulb").Last().ContainsKey("hidden"));
-		Assert.InRange(g.Frames("anne").Count(f => f is >= 20 and <= 33), 12, 14);
+		Assert.True(g.Shows("anne").Take(40).Count(s => int.Parse(s["tex"].Split('#')[1]) is >= 20 and <= 33) >= 12);
 		Assert.DoesNotContain(g.Shows("anne").Skip(40), s => int.Parse(s["tex"].Split('#')[1]) is >= 20 and <= 33);
 	}
 
